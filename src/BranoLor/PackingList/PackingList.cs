@@ -125,4 +125,63 @@ namespace BranoLor.PackingList {
 			Type = string.Empty;
 		}
 	}
+
+	/// <summary>
+	/// The Asset elements of a packing list, written directly under AssetList.
+	/// </summary>
+	[Serializable]
+	[XmlRoot]
+	[XmlType (TypeName = "AssetList", Namespace = "http://www.branolor.com/PROTO-ASDCP-PKL-20040311#")]
+	public class AssetList {
+		[XmlElement (Type = typeof (Asset), ElementName = "Asset", IsNullable = false, Form = XmlSchemaForm.Qualified, Namespace = "http://www.branolor.com/PROTO-ASDCP-PKL-20040311#")]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		public AssetCollection __AssetCollection;
+
+		public IEnumerator GetEnumerator () {
+			return AssetCollection.GetEnumerator ();
+		}
+
+		[XmlIgnore]
+		public AssetCollection AssetCollection {
+			get {
+				if (__AssetCollection == null)
+					__AssetCollection = new AssetCollection ();
+				return __AssetCollection;
+			}
+			set { __AssetCollection = value; }
+		}
+	}
+
+	[Serializable]
+	[XmlRoot]
+	[EditorBrowsable (EditorBrowsableState.Advanced)]
+	[XmlType (TypeName = "PackingListType", Namespace = "http://www.branolor.com/PROTO-ASDCP-PKL-20040311#")]
+	public class PackingListType {
+		[XmlElement (Type = typeof (AssetList), ElementName = "AssetList", IsNullable = false, Form = XmlSchemaForm.Qualified, Namespace = "http://www.branolor.com/PROTO-ASDCP-PKL-20040311#")]
+		[EditorBrowsable (EditorBrowsableState.Advanced)]
+		public AssetList __AssetList;
+
+		[XmlIgnore]
+		public AssetList AssetList {
+			get {
+				if (__AssetList == null)
+					__AssetList = new AssetList ();
+				return __AssetList;
+			}
+			set { __AssetList = value; }
+		}
+	}
+
+	/// <summary>
+	/// The type to hand to XmlSerializer for a whole packing list file.
+	/// </summary>
+	[Serializable]
+	[XmlRoot (ElementName = "PackingList", Namespace = "http://www.branolor.com/PROTO-ASDCP-PKL-20040311#", IsNullable = false)]
+	public class PackingList : PackingListType {
+	}
+
+	[Serializable]
+	[XmlRoot (ElementName = "Asset", Namespace = "http://www.branolor.com/PROTO-ASDCP-PKL-20040311#", IsNullable = false)]
+	public class Asset : AssetType {
+	}
 }

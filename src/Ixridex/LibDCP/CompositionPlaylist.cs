@@ -5,7 +5,7 @@ using System.Text;
 using System.Collections.Generic;
 using System.Linq;
 
-using IxridexCinema.Boys;
+using DordeDex.Boys;
 
 using Ixridex.Schemas.SMPTE.CPL;
 using Ixridex.ExtensionMethods;

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using BranoLor.PackingList;
 using BranoLor.AssetMap;
 using BranoLor.CompositionPlaylist;
+using DordeDex.Boys;
+using Ixridex.LibDCP.Utils;
 
 namespace Ixridex.MpegII
 {

@@ -3,6 +3,8 @@ using System.Collections;
 
 using BranoLor.PackingList;
 using BranoLor.AssetMap;
+using DordeDex.Boys;
+using Ixridex.LibDCP.Utils;
 
 namespace Ixridex.MpegII
 {
