@@ -156,6 +156,7 @@ namespace VerifyDCP
             this._grpOptions.Controls.Add(this._chkRename);
             this._grpOptions.Controls.Add(this._chkLog);
             this._grpOptions.Controls.Add(this._chkbxDelete);
+            this._grpOptions.Enabled = false;
             this._grpOptions.Location = new System.Drawing.Point(378, 478);
             this._grpOptions.Name = "_grpOptions";
             this._grpOptions.Size = new System.Drawing.Size(160, 108);
