@@ -108,12 +108,12 @@ namespace Ixridex {
 		}
 
 		/// <summary>
-		/// In .NET Framework, Exception.HResult has a non-public setter, so the value is read
-		/// through reflection here.
+		/// Exception.HResult is protected before .NET Framework 4.5 and has a public getter from
+		/// then on, so the value is read through reflection with both bindings.
 		/// </summary>
 		public int ErrorCode {
 			get {
-				var property = typeof (Exception).GetProperty ("HResult", BindingFlags.Instance | BindingFlags.NonPublic);
+				var property = typeof (Exception).GetProperty ("HResult", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				return (int)property.GetValue (_exception, null);
 			}
 		}
