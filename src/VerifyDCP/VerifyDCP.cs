@@ -500,7 +500,7 @@ namespace VerifyDCP
                     _grpOptions.Enabled = _verify.Enabled = _txtDcpPath.Enabled = _btnBrowse.Enabled = false;
 
                     // Option values are captured when Verify starts, and the worker reads these
-                    // fields for delete and log.
+                    // fields for delete, log and rename.
                     _isDeleteAsset = _chkbxDelete.Checked;
                     _isLog = _chkLog.Checked;
                     _isRename = _chkRename.Checked;
@@ -627,7 +627,7 @@ namespace VerifyDCP
 
                 // File.Move throws if the destination exists, so any ".Bad" left by an earlier run
                 // is removed before a failing map is renamed.
-                if (File.Exists(_assetMapPath + ".Bad") && _chkRename.Checked)
+                if (File.Exists(_assetMapPath + ".Bad") && _isRename)
                     File.Delete(_assetMapPath + ".Bad");
 
                 if (_isBadAsset)
@@ -636,7 +636,7 @@ namespace VerifyDCP
                     // The map is renamed only after every asset is checked and the log is closed.
                     // Once renamed, _assetMapPath no longer exists, so Verify reports the map as
                     // not found until the folder is selected again.
-                    if (_chkRename.Checked)
+                    if (_isRename)
                         File.Move(_assetMapPath, _assetMapPath + ".Bad");
                 }
                 else

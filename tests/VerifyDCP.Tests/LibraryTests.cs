@@ -32,6 +32,7 @@ namespace VerifyDCPTests
 
             Ixridex.LibDCP.PackingList pkl = Assert.Single(dcp.PackingLists);
             Assert.Equal(PackageWriter.PklId, pkl.Id);
+            Assert.Equal("test", pkl.Creator);
             Assert.Equal(new[] { PackageWriter.CplId, PackageWriter.PictureId, PackageWriter.SoundId }, pkl.AssetIds);
             CompositionPlaylist cpl = Assert.Single(dcp.CompositionPlaylists);
             Assert.Equal("Test Feature", cpl.ContentTitleText);
@@ -91,6 +92,27 @@ namespace VerifyDCPTests
         }
 
         [Fact]
+        public void AReelExtensionIsReadAsAGenericAsset()
+        {
+            string dir = PackageWriter.Write(true);
+            string cplPath = Path.Combine(dir, "cpl.xml");
+            string cplText = File.ReadAllText(cplPath);
+            var extensionId = Guid.NewGuid();
+            Action<string> writeExtension = editRate => File.WriteAllText(cplPath, cplText.Replace("</AssetList>",
+                "<ext:AuxData xmlns:ext=\"http://example.com/ext\"><Id>urn:uuid:" + extensionId + "</Id>" + editRate + "<IntrinsicDuration>77</IntrinsicDuration></ext:AuxData></AssetList>"));
+
+            writeExtension("<EditRate>24 1</EditRate>");
+            CompositionPlaylist cpl = Assert.Single(_Read(dir).CompositionPlaylists);
+            Assert.Equal(extensionId, Assert.Single(Assert.Single(cpl.Reels).Extensions).Id);
+            var dump = new StringBuilder();
+            cpl.DumpInto(dump);
+            Assert.Contains("+++ Generic Asset +++" + NL + "ID: " + extensionId + NL, dump.ToString());
+
+            writeExtension("");
+            Assert.Throws<InvalidReelExtensionException>(() => _Read(dir));
+        }
+
+        [Fact]
         public void TheCplRules()
         {
             var kind = new CompositionPlaylist.ContentKindType(new CPL.ContentKindType { Value = "TRAILER" });
@@ -102,7 +124,7 @@ namespace VerifyDCPTests
 
             Func<string, string, CompositionPlaylist.Rating> rating = (agency, label) => new CompositionPlaylist.Rating(new CPL.RatingType { Agency = agency, Label = label });
             Assert.Equal(CompositionPlaylist.Rating.KnownRating.RcqRating16Plus, rating("http://rcq.qc.ca/2003-ratings", "16+").GetKnownRating());
-            Assert.ThrowsAny<DcpException>(() => rating(PackageWriter.MpaaAgency, "X").GetKnownRating());
+            Assert.Throws<UnknownRatingLabelException>(() => rating(PackageWriter.MpaaAgency, "X").GetKnownRating());
             Assert.Throws<UnknownRatingAgencyException>(() => rating("http://example.com/ratings", "PG").GetKnownRating());
 
             Func<string, CompositionPlaylist.Reel.MarkerAsset.Marker> marker = label => new CompositionPlaylist.Reel.MarkerAsset.Marker(null, new CPL.MarkerType { Label = new CPL.MarkerTypeLabel { Value = label } });

@@ -518,10 +518,11 @@ namespace Ixridex.LibDCP
                                 }
                             }
                         }
+                        throw new UnknownRatingLabelException(Agency, Label);
                     }
                 }
-                // Reached when no agency URI matches. Also reached when the agency matches but no
-                // label does, because the loops finish without returning.
+                // Reached only when no agency URI matches. A matching agency with no matching
+                // label throws UnknownRatingLabelException above.
                 throw new UnknownRatingAgencyException(Agency);
             }
         }
@@ -561,10 +562,6 @@ namespace Ixridex.LibDCP
             public bool HasClosedCaption { get; private set; }
             public CaptionTrackFileAsset[] ClosedCaptions { get; private set; }
 
-            /// <summary>
-            /// This flag reflects the raw extension elements in the asset list, independent of what
-            /// the _extensions list holds.
-            /// </summary>
             public bool HasExtensions { get; private set; }
             public GenericAsset[] Extensions
             {
@@ -652,6 +649,13 @@ namespace Ixridex.LibDCP
                 // True only when there is at least one extension element. A null or empty array
                 // gives false.
                 HasExtensions = (cplAssetList.Any != null && cplAssetList.Any.Length > 0);
+                if (HasExtensions)
+                {
+                    foreach (XmlElement extensionAsset in cplAssetList.Any)
+                    {
+                        _extensions.Add(new GenericAsset(ctx, extensionAsset));
+                    }
+                }
             }
 
             /// <summary>

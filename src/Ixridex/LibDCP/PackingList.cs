@@ -82,6 +82,7 @@ namespace Ixridex.LibDCP
 			}
 			this.IssueDate = packingList.IssueDate;
 			this.Issuer = packingList.Issuer.Value;
+			this.Creator = packingList.Creator.Value;
 			this.HasGroupId = (packingList.GroupId != null);
 			if (this.HasGroupId)
 			{
