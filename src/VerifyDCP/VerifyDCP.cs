@@ -512,8 +512,10 @@ namespace VerifyDCP
                     _progress.Step = 1;
                     _progress.Value = 0;
                     // Hashing runs off the UI thread. Every control update from the worker goes
-                    // through Invoke.
+                    // through Invoke. As a background thread it ends with the program when the
+                    // window is closed.
                     Thread tVerifyDCP = new Thread(_VerifyDCP);
+                    tVerifyDCP.IsBackground = true;
                     tVerifyDCP.Start();
                 }
                 else
@@ -532,6 +534,7 @@ namespace VerifyDCP
         private void _VerifyDCP()
         {
             MessageDelegate dMessage = new MessageDelegate(_Message);
+            StreamWriter logfileWriter = null;
             try
             {
                 UpdateProgressDelegate dUpdateProgress = new UpdateProgressDelegate(_UpdateProgress);
@@ -549,7 +552,6 @@ namespace VerifyDCP
                 int max = assets.Count;
 
                 string logFile = "";
-                StreamWriter logfileWriter = null;
                 if (_isLog)
                 {
                     logFile = Path.Combine(_dcpPath, "IntegrityCheckResults.log");
@@ -647,9 +649,26 @@ namespace VerifyDCP
             }
             catch (Exception ex)
             {
-                // Worker exceptions are sent to the UI thread so the message box belongs to the
-                // form.
+                // Closing the log writes out the lines logged before the failure; a log that
+                // can no longer be written is left as it is.
+                if (logfileWriter != null)
+                {
+                    try
+                    {
+                        logfileWriter.Close();
+                    }
+                    catch (IOException)
+                    {
+                    }
+                }
+
+                // A closed window has nothing left to show. Otherwise worker exceptions are sent
+                // to the UI thread so the message box belongs to the form, and the input is
+                // enabled again.
+                if (IsDisposed)
+                    return;
                 this.Invoke(dMessage, new object[] { ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error });
+                this.Invoke(new VerifyEndDelegate(_VerifyEnd), new object[] { _isBadAsset });
             }
         }
 

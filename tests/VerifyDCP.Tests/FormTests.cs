@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -123,6 +124,24 @@ namespace VerifyDCPTests
             {
                 _Verify(form);
                 Assert.Equal(_Resource("ValidFile"), _Pixel(_Get<PictureBox>(form, "_picDCP").Image));
+            }
+            string locked = PackageWriter.Write(true);
+            using (new FileStream(Path.Combine(locked, "picture.mxf"), FileMode.Open, FileAccess.Read, FileShare.None))
+            using (Form form = _Choose(locked))
+            using (var closeMessages = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                int messages = 0;
+                closeMessages.Tick += delegate
+                {
+                    foreach (Form message in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+                    {
+                        messages++;
+                        message.Close();
+                    }
+                };
+                closeMessages.Start();
+                _Verify(form);
+                Assert.True(messages > 0);
             }
         }
 

@@ -58,6 +58,10 @@ namespace VerifyDCPTests
             Assert.Empty(_Read(dir, new List<Guid> { Guid.NewGuid() }).PackingLists);
             Assert.Single(_Read(dir, new List<Guid> { PackageWriter.CplId }).PackingLists);
 
+            string cpl = Path.Combine(dir, "cpl.xml");
+            File.WriteAllLines(cpl, File.ReadAllLines(cpl).Where(line => !line.StartsWith("<ContentVersion>")));
+            Assert.False(Assert.Single(_Read(dir).CompositionPlaylists).HasContentVersion);
+
             string map = Path.Combine(dir, "ASSETMAP.xml");
             string[] lines = File.ReadAllLines(map);
             File.WriteAllLines(map, lines.Where(line => !line.Contains(PackageWriter.SoundId.ToString())));

@@ -158,8 +158,11 @@ namespace Ixridex.LibDCP
 
             ContentKind = new ContentKindType(compositionPlaylist.ContentKind);
             
-            HasContentVersion = true;
-            ContentVersion = new ContentVersionType(compositionPlaylist.ContentVersion);
+            HasContentVersion = (compositionPlaylist.ContentVersion != null);
+            if (HasContentVersion)
+            {
+                ContentVersion = new ContentVersionType(compositionPlaylist.ContentVersion);
+            }
 
             // Ratings keep their document order. An empty rating list adds nothing.
             foreach (RatingType rating in compositionPlaylist.RatingList)

@@ -88,12 +88,12 @@ namespace Ixridex.MpegII
             {
                 XmlUrlResolver resolver = new XmlUrlResolver();
                 resolver.Credentials = credentialCache;
-                // Each entry is opened as a separate FTP download through the same credentials.
-                Stream s = resolver.GetEntity(new Uri(path + name), null, typeof(Stream)) as Stream;
-
+                Stream s = null;
                 XmlTextReader reader = null;
                 try
                 {
+                    // Each entry is opened as a separate FTP download through the same credentials.
+                    s = resolver.GetEntity(new Uri(path + name), null, typeof(Stream)) as Stream;
                     reader = new XmlTextReader(s);
                     reader.XmlResolver = null;
                     while (reader.Read())
@@ -111,8 +111,8 @@ namespace Ixridex.MpegII
                 }
                 catch(System.Exception)
                 {
-                    // A file that is not well-formed XML is skipped; the finally block still
-                    // closes the reader and stream.
+                    // An entry that cannot be opened or is not well-formed XML is skipped; the
+                    // finally block still closes the reader and stream.
                     continue;
                 }
                 finally
