@@ -397,7 +397,7 @@ namespace VerifyDCP
                 if (!dcpDir.Exists)
                 {
                     _lblError.Text = "Select a proper DCP Path.";
-                    _picDCP.Image = (Bitmap)_GetDCPImage(FileStatus.InValid);
+                    _picDCP.Image = _GetDCPImage(FileStatus.InValid);
                     _txtDcpPath.Focus();
                     return;
                 }
@@ -413,7 +413,7 @@ namespace VerifyDCP
                     if (!File.Exists(_assetMapPath))
                     {
                         _lblError.Text = string.Format("ASSETMAP file not found '{0}'", _dcpPath);
-                        _picDCP.Image = (Bitmap)_GetDCPImage(FileStatus.InValid);
+                        _picDCP.Image = _GetDCPImage(FileStatus.InValid);
                         return;
                     }
 
@@ -428,17 +428,15 @@ namespace VerifyDCP
                 catch (Exception exAssets)
                 {
                     _lblError.Text = exAssets.Message;
-                    _picDCP.Image = (Bitmap)_GetDCPImage(FileStatus.InValid);
+                    _picDCP.Image = _GetDCPImage(FileStatus.InValid);
                     return;
                 }
 
-                object[] row;
                 foreach (Asset asset in _assets)
                 {
                     // Each status cell starts blank and is replaced once that asset has been
                     // checked.
-                    row = new object[] { asset.serial, asset.asset, Resources.SmallBlank };
-                    _dataGridView.Rows.Add(row);
+                    _dataGridView.Rows.Add(asset.serial, asset.asset, Resources.SmallBlank);
                 }
 
                 _lblError.Text = "";
@@ -677,7 +675,7 @@ namespace VerifyDCP
         private void _UpdateProgress(string assetName, int percentage)
         {
             _lblProgress.Text = percentage.ToString() + " %";
-            _assetName.Text = assetName.ToString();
+            _assetName.Text = assetName;
             _progress.PerformStep();
             Application.DoEvents();
         }
@@ -686,7 +684,7 @@ namespace VerifyDCP
         private void _UpdateProgressText(string assetName, int percentage)
         {
             _lblProgress.Text = percentage.ToString() + " %";
-            _assetName.Text = assetName.ToString();
+            _assetName.Text = assetName;
         }
 
         // Thread function to update single asset status on UI

@@ -38,7 +38,7 @@ namespace VerifyDCPContent
 	{
 		public static List<Asset> GetAssets(string dcpPath, VerifyDCP.DCPType dcpType)
 		{
-			var assets = new List<Asset>();
+			List<Asset> assets;
 
 			// Interop packages use the older reader; every other type is read as SMPTE.
 			if ( dcpType == VerifyDCP.DCPType.Interop )

@@ -150,8 +150,7 @@ namespace Ixridex.LibDCP {
 			var innerMsg = string.Empty;
 			if (e.InnerException != null)
 				innerMsg = e.InnerException.Message;
-			var e2 = string.Format ("{0}\n{1}", e.Message, innerMsg);
-			ctx.ParentDcp.ErrorMessage = e2.Trim (new [] { ' ', '\n' });
+			ctx.ParentDcp.ErrorMessage = string.Format ("{0}\n{1}", e.Message, innerMsg).Trim (new [] { ' ', '\n' });
 			throw e;
 		}
 

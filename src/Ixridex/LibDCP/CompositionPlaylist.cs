@@ -512,8 +512,7 @@ namespace Ixridex.LibDCP
                                 {
                                     // Parsing the decimal string of the number selects the enum
                                     // member with that numeric value.
-                                    KnownRating knownRating = (KnownRating)Enum.Parse(typeof(KnownRating), ratingId.ToString());
-                                    return knownRating;
+                                    return (KnownRating)Enum.Parse(typeof(KnownRating), ratingId.ToString());
                                 }
                                 catch
                                 {
@@ -1175,7 +1174,7 @@ namespace Ixridex.LibDCP
             {
                 // Rounds to two decimals, so 24000/1001 gives 23.98. A zero denominator throws
                 // DivideByZeroException here, not at parse time.
-                return Math.Round((decimal)Numerator / (decimal)Denominator, 2);
+                return Math.Round((decimal)Numerator / Denominator, 2);
             }
         }
     }

@@ -18,10 +18,9 @@ namespace Ixridex.MpegII
 
         public static string GetResolvedAssetPath(Asset asset, string rootPath)
         {
-            string path;
             // A rooted path loses its first character so Path.Combine does not throw away
             // rootPath, e.g. "\CPL.xml" becomes "CPL.xml".
-            path = (Path.IsPathRooted(asset.ChunkList[0].Path)) ? asset.ChunkList[0].Path.Substring(1, asset.ChunkList[0].Path.Length-1) : asset.ChunkList[0].Path;
+            string path = (Path.IsPathRooted(asset.ChunkList[0].Path)) ? asset.ChunkList[0].Path.Substring(1, asset.ChunkList[0].Path.Length-1) : asset.ChunkList[0].Path;
             string combined = Path.Combine(rootPath, path);
             if (!IsInsideRoot(combined, rootPath))
             {
