@@ -690,12 +690,12 @@ namespace VerifyDCP
         // Thread function to update single asset status on UI
         private delegate void AssetStatusDelegate(int row, FileStatus status);
         /// <summary>
-        /// Column 2 is the Status image column, and `row` is the zero-based position of the asset
-        /// in the list.
+        /// The Status column holds the image, and `row` is the zero-based position of the asset in
+        /// the list.
         /// </summary>
         private void _AssetStatus(int row, FileStatus status)
         {
-            (_dataGridView.Rows[row].Cells[2] as DataGridViewImageCell).Value = _GetAssetImage(status);
+            (_dataGridView.Rows[row].Cells[Status.Index] as DataGridViewImageCell).Value = _GetAssetImage(status);
         }
 
         // Thread function to update status of overall DCP on UI
@@ -738,8 +738,8 @@ namespace VerifyDCP
         }
 
         // Thread function to enable UI once verification completed
-        private delegate void VerifyEndDelegate(bool isGood);
-        private void _VerifyEnd(bool isGood)
+        private delegate void VerifyEndDelegate(bool isBadAsset);
+        private void _VerifyEnd(bool isBadAsset)
         {
             _grpOptions.Enabled = _verify.Enabled = _txtDcpPath.Enabled = _btnBrowse.Enabled = true;
             Cursor = Cursors.Default;

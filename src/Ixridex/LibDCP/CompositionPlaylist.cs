@@ -457,8 +457,8 @@ namespace Ixridex.LibDCP
             /// </summary>
             KnownAgency[] _knownAgencies = new KnownAgency[] 
             { 
-                new KnownAgency("Motion Picture Assoication of America", "http://www.mpaa.org/2003-ratings", 100, new string[]{"R", "PG", "PG-13", "G", "NC-17"}),
-                new KnownAgency("Régie du cinéma du Québec", "http://rcq.qc.ca/2003-ratings", 200, new string[]{"G", "13+", "16+", "18+"})
+                new KnownAgency("Motion Picture Assoication of America", "http://www.mpaa.org/2003-ratings", (int)KnownRating.MpaaRatingR, new string[]{"R", "PG", "PG-13", "G", "NC-17"}),
+                new KnownAgency("Régie du cinéma du Québec", "http://rcq.qc.ca/2003-ratings", (int)KnownRating.RcqRatingG, new string[]{"G", "13+", "16+", "18+"})
             };
 
             public Rating(RatingType cplRating)

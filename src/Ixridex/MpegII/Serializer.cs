@@ -14,8 +14,8 @@ namespace Ixridex.MpegII
         {
             // UTF8Encoding(false) writes no byte order mark, so the file starts directly with the
             // XML declaration.
-            UTF8Encoding utf8Writer = new UTF8Encoding(false);
-            XmlTextWriter w = new XmlTextWriter(path, utf8Writer);
+            UTF8Encoding utf8Encoding = new UTF8Encoding(false);
+            XmlTextWriter w = new XmlTextWriter(path, utf8Encoding);
             try
             {
                 doc.Save(w);
@@ -30,10 +30,10 @@ namespace Ixridex.MpegII
         public static void Serialize(XmlDocument doc, MemoryStream stream)
         {
             // No byte order mark is written into the stream.
-            UTF8Encoding utf8Writer = new UTF8Encoding(false);
+            UTF8Encoding utf8Encoding = new UTF8Encoding(false);
             // The writer is never closed here, so the caller keeps ownership of the stream and may
             // need to rewind it before reading.
-            XmlTextWriter w = new XmlTextWriter(stream, utf8Writer);
+            XmlTextWriter w = new XmlTextWriter(stream, utf8Encoding);
             doc.Save(w);
         }
 
